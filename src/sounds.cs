@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class sounds : MonoBehaviour
+{
+    public AudioClip SoundClip;
+    public static AudioSource SoundSource;
+    void Awake()
+    {
+        DontDestroyOnLoad(gameObject);
+    }
+
+	// Use this for initialization
+	void Start () 
+    {
+        SoundSource = gameObject.AddComponent<AudioSource>();
+        SoundSource.Stop();
+        SoundSource.clip = SoundClip;
+        SoundSource.PlayDelayed(0.5f);
+        SoundSource.Play();
+        SoundSource.loop = true;
+	}
+	
+	// Update is called once per frame
+	void Update ()
+    {
+	    
+	}
+}
