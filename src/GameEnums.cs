@@ -1,0 +1,15 @@
+/// <summary>
+/// Keys of the saved PlayerPrefs values.
+/// </summary>
+public class GameEnums
+{
+    public const string TotalUnlockedLevs = "TotalUnlockedLevs";
+    public const string Bike2UnLocked = "Bike2UnLocked";
+    public const string Bike3UnLocked = "Bike3UnLocked";
+    public const string Bike4UnLocked = "Bike4UnLocked";
+    public const string Bike5UnLocked = "Bike5UnLocked";
+    public const string Bike6UnLocked = "Bike6UnLocked";
+    public const string Bike7UnLocked = "Bike7UnLocked";
+    public const string Bike8UnLocked = "Bike8UnLocked";
+    public const string Score = "Score";
+}
