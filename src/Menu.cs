@@ -159,7 +159,7 @@ public class Menu : MonoBehaviour {
 			
 		}
 		
-		if (rateUs.GetScreenRect().Contains(position)) {
+		if (noAds.GetScreenRect().Contains(position)) {
 		
 			Application.LoadLevel("Store");
 		}
@@ -172,7 +172,7 @@ public class Menu : MonoBehaviour {
 			
 		}
 		
-		if (noAds.GetScreenRect().Contains(position)) {
+		if (rateUs.GetScreenRect().Contains(position)) {
 		rateUs.guiTexture.color = selectedOverColor;
 		Application.OpenURL("market://details?id=com.calvivia.stuntmania3d");
 		}
