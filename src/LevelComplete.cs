@@ -281,8 +281,7 @@ public class LevelComplete : MonoBehaviour
         CancelInvoke("scoreposs");
     }
     /// <summary>
-    /// Each button is tested alone, so a click can trigger more than one action. The more-games
-    /// button is tested twice, so one click on it calls ShowMoreGamesNew twice.
+    /// Each button is tested alone, so a click can trigger more than one action.
     /// </summary>
     void MovementControl(Vector2 position)
     {
@@ -317,10 +316,6 @@ public class LevelComplete : MonoBehaviour
         if (GameObject.Find("Lvlcompletefb").guiTexture.GetScreenRect().Contains(position))
         {
             IntegerMoreGames.Share();
-        }
-        if (GameObject.Find("Lvlcompletemgbtn").guiTexture.GetScreenRect().Contains(position))
-        {
-            PromiseAdsManager.Instance.ShowMoreGamesNew();
         }
         if (GameObject.Find("Lvlcompleteachiv").guiTexture.GetScreenRect().Contains(position))
         {
