@@ -25,8 +25,6 @@ namespace UnityEngine
 
         // Nothing is unloaded here.
         public static void DontDestroyOnLoad(Object target) { }
-
-        public override string ToString() { return name; }
     }
 
     public sealed class GameObject : Object
