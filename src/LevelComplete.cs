@@ -95,6 +95,7 @@ public class LevelComplete : MonoBehaviour
         lvlcompletetextures = lvlcomplete.transform.GetComponentsInChildren<GUITexture>();
         allscreens = transform.GetComponentsInChildren<GUITexture>();
 
+        unlocklevel = camer.currentlevel;
         lvlcompletein();
         resolutionIndependent();
 
@@ -108,12 +109,9 @@ public class LevelComplete : MonoBehaviour
         increment = int.Parse(destinationCheck.levelName.Substring(10));
         increment++;
 
-        // Appends to the static value left from the last run, so the string keeps growing each
-        // time this screen opens in one session.
-        nextLevel = nextLevel + increment.ToString();
+        // The number of the level that follows this one.
+        nextLevel = increment.ToString();
         levelcomplete = true;
-
-        unlocklevel = camer.currentlevel;
 
         print(increment + "increment" + nextLevel + "unlocklevel" + unlocklevel);
 
@@ -326,7 +324,8 @@ public class LevelComplete : MonoBehaviour
     }
     void authenticationSucceededEvent(string param)
     {
-        google.guiTexture.texture = GsignedIn;
+        // Nothing on this screen sets google, so then only the flag is kept.
+        if (google != null) google.guiTexture.texture = GsignedIn;
         GSConfig.isSignG = true;
     }
     void OnGUI()

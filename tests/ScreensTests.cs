@@ -142,6 +142,8 @@ public class ScreensTests : Host
         Assert.Equal(1300, PlayerPrefs.GetInt(GameEnums.Score));
         Assert.Equal(4, PlayerPrefs.GetInt(GameEnums.TotalUnlockedLevs));
         Assert.Contains("Ad asked for: LEVEL_COMPLETE", log.ToString());
+        GameObject.Find("LevelComplete").SendMessage("authenticationSucceededEvent", "player");
+        Assert.True(GSConfig.isSignG);
     }
 
     [Fact]
