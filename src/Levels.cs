@@ -105,15 +105,15 @@ public class Levels : MonoBehaviour
                 if (levels.transform.position.x != 0)
                 {
                     clickCount -= 1;
-                    // Returning to page 0 moves the row to x 0; otherwise it steps back 325 from
-                    // where it is now.
+                    // Returning to page 0 moves the row to x 0; otherwise it goes back to the
+                    // place of the page before, wherever a slide has left it.
                     if (clickCount < 1)
                     {
                         iTween.MoveTo(levels, iTween.Hash("x", clickCount * increase, "time", 0.1));
                     }
                     else
                     {
-                        iTween.MoveTo(levels, iTween.Hash("x", levels.transform.position.x + increase, "time", 0.1));
+                        iTween.MoveTo(levels, iTween.Hash("x", clickCount * -increase, "time", 0.1));
                     }
                 }
             }

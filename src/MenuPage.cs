@@ -654,7 +654,7 @@ public class MenuPage : MonoBehaviour {
 		if(bikecount ==1)
 		{
 			
-			if(PlayerPrefs.GetInt(GameEnums.TotalUnlockedLevs) > 2)
+			if(PlayerPrefs.GetString(GameEnums.Bike2UnLocked) == "true")
 			{
 					iTween.FadeTo(GameObject.Find("Ugbiketounlock").gameObject, iTween.Hash("alpha", 0, "time", 0.6, "delay", 0, "easetype", iTween.EaseType.easeInOutBounce));
 					iTween.FadeTo(GameObject.Find("Ugplaybtn").gameObject, iTween.Hash("alpha", 0.5, "time", 0.6, "delay", 0, "easetype", iTween.EaseType.easeInOutBounce));
@@ -1182,6 +1182,10 @@ public class MenuPage : MonoBehaviour {
 			iTween.FadeTo(GameObject.Find("Ugnextbtn").gameObject, iTween.Hash("alpha", 0.5, "time", 0.6, "delay", 1.7, "easetype", iTween.EaseType.easeInOutBounce));
 			print(bikecount+ "count");
 		}
+		// upgradeout faded the play button out; a bike after the first brings it back locked (0.1) or open (0.5).
+		if(bikecount != 1){
+			iTween.FadeTo(GameObject.Find("Ugplaybtn").gameObject, iTween.Hash("alpha", PlayerPrefs.GetString("Bike" + bikecount + "UnLocked") == "true" ? 0.5 : 0.1, "time", 0.6, "delay", 1.2, "easetype", iTween.EaseType.easeInOutBounce));
+		}
 		
 		
 		iTween.ScaleFrom(GameObject.Find("Ugblk1").gameObject, iTween.Hash("x", 100, "y", 100, "time", 0.9, "delay", 0, "easetype", iTween.EaseType.easeOutBack));
@@ -1418,7 +1422,7 @@ public class MenuPage : MonoBehaviour {
 		iTween.FadeTo(GameObject.Find("Optionsfb").gameObject, iTween.Hash("alpha", 0, "time", 0.6, "delay", 0, "easetype", iTween.EaseType.easeInOutBounce));
 		iTween.FadeTo(GameObject.Find("Optionssoundbtn").gameObject, iTween.Hash("alpha", 0, "time", 0.5, "delay", 0, "easetype", iTween.EaseType.easeInOutBounce));
 		iTween.FadeTo(GameObject.Find("Optionsmgdbtn").gameObject, iTween.Hash("alpha", 0, "time", 0.5, "delay", 0, "easetype", iTween.EaseType.easeInOutBounce));
-		iTween.MoveTo(cam.gameObject, iTween.Hash("z", lvlselectioncamposs.transform.position.z, "time", 0.4, "delay", 0.4, "easetype", iTween.EaseType.easeOutBounce));
+		iTween.MoveTo(cam.gameObject, iTween.Hash("z", maincamposs.transform.position.z, "time", 0.4, "delay", 0.4, "easetype", iTween.EaseType.easeOutBounce));
 	}
 	
 	// light moving function
@@ -1429,7 +1433,7 @@ public class MenuPage : MonoBehaviour {
 	}
 	void lightmove2()
 	{
-		iTween.ScaleTo(light.gameObject, iTween.Hash("x", 20, "time", 5, "delay", 0, "easetype", iTween.EaseType.linear));
+		iTween.MoveTo(light.gameObject, iTween.Hash("x", 20, "time", 5, "delay", 0, "easetype", iTween.EaseType.linear));
 		Invoke ("lightmove1",8f);
 	}
 	// Resolution setting using ---------------------

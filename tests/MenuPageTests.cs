@@ -89,11 +89,14 @@ public class MenuPageTests : Host
     public void BikePageOpensTheStoreComesBackAndGoesBackToTheLevels()
     {
         OpenBikePage();
+        PlayerPrefs.SetString(GameEnums.Bike2UnLocked, "true");
+        Tap("Ugnextbtn", 1.1f);
         Tap("Ugstorebtn", 1);
         Assert.True(page.store.activeSelf);
         Tap("Storeretanbtn", 2.1f);
         Assert.False(page.store.activeSelf);
         Assert.True(page.upgrade.activeSelf);
+        Assert.Equal(0.5f, Find("Ugplaybtn").color.a, 3);
         Tap("Ugbackbtn", 1);
         Assert.False(page.upgrade.activeSelf);
         Assert.True(page.lvlselection.activeSelf);
