@@ -56,7 +56,7 @@ public class settingsAllign : MonoBehaviour {
         title = GameObject.Find("settingsTitle").guiTexture;
         title.pixelInset = new Rect(0, 0, Screen.width / 3f, Screen.width / 8.5f);
         bribeviaLog = GameObject.Find("timuzlogo").guiTexture;
-        bribeviaLog.pixelInset = new Rect(0, 0, Screen.width / (float)3.8, Screen.width / 10);
+        bribeviaLog.pixelInset = new Rect(0, 0, Screen.width / 3.8f, Screen.width / 10);
         stuntmania = GameObject.Find("stuntmania").guiTexture;
         stuntmania.pixelInset = new Rect(0, 0, Screen.width / 6, Screen.width / 8);
         google = GameObject.Find("G+").guiTexture;
