@@ -5,7 +5,7 @@ public class wheelalignment : MonoBehaviour
 
     private float rotationvalue = 0;
     public WheelCollider corresponding;
-    WheelHit ishit;
+    WheelHit groundHit;
     public static bool isair = false;
 
 	// Use this for initialization
@@ -34,7 +34,7 @@ public class wheelalignment : MonoBehaviour
  
             transform.rotation = corresponding.transform.rotation * Quaternion.Euler(0, corresponding.steerAngle - 90, -rotationvalue);
 
-            if (corresponding.GetGroundHit(out ishit))
+            if (corresponding.GetGroundHit(out groundHit))
             {
                 isair = false;
             }
